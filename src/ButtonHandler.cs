@@ -4,6 +4,6 @@ public class ButtonHandler : MonoBehaviour
 {
     public void LoadSceneByIndex(int index) {
         // Public so a UI Button's OnClick list can call it.
-        UnityEngine.SceneManagement.SceneManager.LoadScene(1);
+        UnityEngine.SceneManagement.SceneManager.LoadScene(index);
     }
 }

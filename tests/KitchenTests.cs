@@ -41,4 +41,11 @@ public class KitchenTests
         Assert.Equal(2, SceneManager.loadedIndex);
         Assert.Equal(kitchen.shelf.transform.position, spoon.transform.position);
     }
+
+    [Fact]
+    public void SceneButtonLoadsItsIndex()
+    {
+        kitchen.button.LoadSceneByIndex(3);
+        Assert.Equal(3, SceneManager.loadedIndex);
+    }
 }
