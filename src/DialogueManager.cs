@@ -16,6 +16,10 @@ public class DialogueManager : MonoBehaviour
     }
 
     public void StartDialogue (Dialogue01 dialogue) {
-        Debug.Log(dialogue.sentences);
+        sentences.Clear();
+        foreach (string sentence in dialogue.sentences) {
+            sentences.Enqueue(sentence);
+            Debug.Log(sentence);
+        }
     }
 }

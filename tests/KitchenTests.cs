@@ -48,4 +48,13 @@ public class KitchenTests
         kitchen.button.LoadSceneByIndex(3);
         Assert.Equal(3, SceneManager.loadedIndex);
     }
+
+    [Fact]
+    public void ChefsSentencesAreLoggedInOrder()
+    {
+        var log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
+        kitchen.chef.TriggerDialogue();
+        Assert.Equal("Welcome!\nDrop the spoon in when it's done.\n", log.ToString());
+    }
 }
