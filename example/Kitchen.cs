@@ -16,7 +16,6 @@ public class Kitchen
     {
         shelf.transform.SetParent(canvas.transform);
         shelf.transform.position = new Vector3(50, 0, 0);
-        bowl.transform.SetParent(canvas.transform);
         bowl.AddComponent<Collider2D>();
         bowlImage = bowl.AddComponent<Image>();
         recipient = bowl.AddComponent<Recipient>();
