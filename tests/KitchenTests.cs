@@ -22,7 +22,7 @@ public class KitchenTests
 
     [Theory]
     [InlineData("bowl2", "Sugar", "Eggs")]
-    [InlineData("bowl3", "Sugar", "Sugar", "Eggs")]
+    [InlineData("bowl3", "Sugar", "Eggs", "Eggs")]
     [InlineData("bowl4", "Flour", "Sugar", "Milk", "Eggs")]
     [InlineData("bowl5", "Flour", "Sugar", "Milk", "Milk")]
     [InlineData("bowl6", "Flour", "Sugar", "Milk", "Eggs", "Chocolate", "Butter")]
